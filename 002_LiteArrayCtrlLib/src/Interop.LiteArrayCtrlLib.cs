@@ -243,5 +243,30 @@ namespace LiteArrayCtrlLib
         [DispId(2)]
         void TimerCapTrigger(short iDevIndex);
     }
+
+    /// <summary>
+    /// Managed view of the control's outgoing events; the runtime hands each subscription to the
+    /// event provider, which advises a sink on the control's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(_DLiteArrayCtrlEvents), typeof(_DLiteArrayCtrlEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _DLiteArrayCtrlEvents_Event
+    {
+
+        event _DLiteArrayCtrlEvents_AutoCapTriggerEventHandler AutoCapTrigger;
+
+        event _DLiteArrayCtrlEvents_TimerCapTriggerEventHandler TimerCapTrigger;
+    }
+
+    /// <summary>
+    /// Coclass interface: the dispatch interface and its events under one type, created as
+    /// LiteArrayCtrlClass.
+    /// </summary>
+    [ComImport()]
+    [Guid("02D5E784-C7AD-485A-B6AF-43DF84DD8057")]
+    [CoClass(typeof(LiteArrayCtrlClass))]
+    public interface LiteArrayCtrl : _DLiteArrayCtrl, _DLiteArrayCtrlEvents_Event
+    {
+    }
 }
 #pragma warning restore 1591

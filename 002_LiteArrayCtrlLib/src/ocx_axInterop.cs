@@ -68,6 +68,98 @@ namespace LiteArrayCtrlLib
     }
 
     /// <summary>
+    /// Event provider named by _DLiteArrayCtrlEvents_Event, created with the control object. Each
+    /// handler added gets its own sink, advised on the control's connection point; removing the
+    /// handler unadvises that sink. The control raises events from its own thread, so the sink list
+    /// is only touched under its lock.
+    /// </summary>
+    internal sealed class _DLiteArrayCtrlEvents_EventProvider : LiteArrayCtrlLib._DLiteArrayCtrlEvents_Event, System.IDisposable
+    {
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private System.Collections.Generic.List<_DLiteArrayCtrlEvents_SinkHelper> m_aEventSinkHelpers;
+        
+        public _DLiteArrayCtrlEvents_EventProvider(object obj)
+        {
+            this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(obj));
+            this.m_aEventSinkHelpers = new System.Collections.Generic.List<_DLiteArrayCtrlEvents_SinkHelper>();
+        }
+        
+        public event _DLiteArrayCtrlEvents_AutoCapTriggerEventHandler AutoCapTrigger
+        {
+            add
+            {
+                _DLiteArrayCtrlEvents_SinkHelper sink = new _DLiteArrayCtrlEvents_SinkHelper();
+                sink.m_AutoCapTriggerDelegate = value;
+                this.Advise(sink);
+            }
+            remove
+            {
+                this.Unadvise(sink => ((sink.m_AutoCapTriggerDelegate != null) && sink.m_AutoCapTriggerDelegate.Equals(value)));
+            }
+        }
+        
+        public event _DLiteArrayCtrlEvents_TimerCapTriggerEventHandler TimerCapTrigger
+        {
+            add
+            {
+                _DLiteArrayCtrlEvents_SinkHelper sink = new _DLiteArrayCtrlEvents_SinkHelper();
+                sink.m_TimerCapTriggerDelegate = value;
+                this.Advise(sink);
+            }
+            remove
+            {
+                this.Unadvise(sink => ((sink.m_TimerCapTriggerDelegate != null) && sink.m_TimerCapTriggerDelegate.Equals(value)));
+            }
+        }
+        
+        /// <summary>
+        /// The connection point is looked up once, on the first handler added.
+        /// </summary>
+        private void Advise(_DLiteArrayCtrlEvents_SinkHelper sink)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                if ((this.m_ConnectionPoint == null))
+                {
+                    System.Guid iid = typeof(LiteArrayCtrlLib._DLiteArrayCtrlEvents).GUID;
+                    this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out this.m_ConnectionPoint);
+                }
+                this.m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
+                this.m_aEventSinkHelpers.Add(sink);
+            }
+        }
+        
+        private void Unadvise(System.Predicate<_DLiteArrayCtrlEvents_SinkHelper> holdsHandler)
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                _DLiteArrayCtrlEvents_SinkHelper sink = this.m_aEventSinkHelpers.Find(holdsHandler);
+                if ((sink != null))
+                {
+                    this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                    this.m_aEventSinkHelpers.Remove(sink);
+                }
+            }
+        }
+        
+        public void Dispose()
+        {
+            lock (this.m_aEventSinkHelpers)
+            {
+                foreach (_DLiteArrayCtrlEvents_SinkHelper sink in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                }
+                this.m_aEventSinkHelpers.Clear();
+            }
+        }
+    }
+
+    /// <summary>
     /// Runtime-callable wrapper for the camera control's coclass. Every member is an extern that
     /// dispatches through the DispId on it. The DispId numbers must match the control's type
     /// library exactly, and renumbering or reordering them would call the wrong method.
@@ -367,6 +459,13 @@ namespace LiteArrayCtrlLib
         [System.Runtime.InteropServices.DispIdAttribute(51)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string GetBase64([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string szFilePath);
+        
+        /// <summary>
+        /// The control's events; the runtime routes them through _DLiteArrayCtrlEvents_EventProvider.
+        /// </summary>
+        public virtual extern event _DLiteArrayCtrlEvents_AutoCapTriggerEventHandler AutoCapTrigger;
+        
+        public virtual extern event _DLiteArrayCtrlEvents_TimerCapTriggerEventHandler TimerCapTrigger;
     }
 }
 #pragma warning restore 1591
