@@ -251,14 +251,15 @@ namespace Stubs
         public short StartRecord(short iDev, string szFilePath, bool bAudio)
         {
             byte[] frame = this.Frame(iDev);
-            if (frame == null || this.Cameras[iDev].Recording != null)
+            Camera camera = this.Cam(iDev);
+            if (frame == null || camera.Recording != null)
             {
                 return -1;
             }
             return Done(() =>
             {
-                this.Cameras[iDev].Recording = File.Create(szFilePath);
-                this.Cameras[iDev].Recording.Write(frame, 0, frame.Length);
+                camera.Recording = File.Create(szFilePath);
+                camera.Recording.Write(frame, 0, frame.Length);
             });
         }
 
