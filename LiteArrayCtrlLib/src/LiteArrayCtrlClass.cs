@@ -42,14 +42,14 @@ namespace LiteArrayCtrlLib
         }
         
         /// <summary>
-        /// Raised on each timed-capture tick. The short argument from the control is passed on
-        /// unchanged. Its meaning is set by the control, not by this wrapper.
+        /// Raised on each timed-capture tick. The device index from the control is passed on
+        /// unchanged.
         /// </summary>
-        public void TimerCapTrigger(short a)
+        public void TimerCapTrigger(short iDevIndex)
         {
             if ((this.m_TimerCapTriggerDelegate != null))
             {
-                this.m_TimerCapTriggerDelegate(a);
+                this.m_TimerCapTriggerDelegate(iDevIndex);
             }
         }
         
