@@ -736,7 +736,7 @@ namespace AxLiteArrayCtrlLib
             }
             catch (System.Exception ex)
             {
-                System.Diagnostics.Debug.WriteLine(("Unable to create sink of type \'LiteArrayCtrlLib.DLiteArrayCtrlClass\'"));
+                System.Diagnostics.Debug.WriteLine(("Unable to create sink of type \'LiteArrayCtrlLib._DLiteArrayCtrl\'"));
                 System.Diagnostics.Debug.WriteLine(ex.ToString());
             }
         }
