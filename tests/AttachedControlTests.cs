@@ -9,7 +9,8 @@ namespace LiteArrayCtrlLib.Tests
     using Xunit;
 
     /// <summary>
-    /// Each job through an AxLiteArrayCtrl attached to the stand-in, as a form's code calls it.
+    /// Each use of the control, through an AxLiteArrayCtrl attached to the stand-in, as a form's
+    /// code makes it.
     /// </summary>
     public class AttachedControlTests : IDisposable
     {
